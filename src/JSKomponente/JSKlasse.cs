@@ -26,10 +26,9 @@ namespace JSKomponente {
             // Joins as Domain + "\" + Name, e.g. "CORP" and "jdoe" give "CORP\jdoe". Concatenation
             // goes through the JScript string prototype, so the parts are joined as JScript
             // values.
-            string @string = Microsoft.JScript.StringPrototype.concat(ui.Domain, new object[] {
+            return Microsoft.JScript.StringPrototype.concat(ui.Domain, new object[] {
                         Microsoft.JScript.StringPrototype.concat(arrow, new object[] {
                                 ui.Name})});
-            return @string;
         }
         
         public JSKlasse() {
