@@ -22,12 +22,12 @@ namespace JSKomponente {
         }
         
         public virtual string domuser(CSKomponente.UserInfo ui) {
-            string arrow = "\\";
+            string backslash = "\\";
             // Joins as Domain + "\" + Name, e.g. "CORP" and "jdoe" give "CORP\jdoe". Concatenation
             // goes through the JScript string prototype, so the parts are joined as JScript
             // values.
             return Microsoft.JScript.StringPrototype.concat(ui.Domain, new object[] {
-                        Microsoft.JScript.StringPrototype.concat(arrow, new object[] {
+                        Microsoft.JScript.StringPrototype.concat(backslash, new object[] {
                                 ui.Name})});
         }
         
